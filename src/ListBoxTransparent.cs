@@ -25,9 +25,9 @@ namespace SerialsShuffler
         {
             float x = ClientRectangle.X;
             float y = ClientRectangle.Y;
-            // Integer division drops a partly visible last row; with ItemHeight 16 and a height of
-            // 142 only 8 rows are painted.
-            int visibleItems = this.Height / ItemHeight;
+            // Rounded up, so a partly visible last row is painted too; with ItemHeight 16 and a
+            // height of 142 that is 9 rows.
+            int visibleItems = (this.Height + ItemHeight - 1) / ItemHeight;
             for (int i = 0; i < visibleItems; i++)
             {
                 int itemIndex = i + this.TopIndex;
