@@ -81,10 +81,9 @@ namespace SerialsShuffler
             // restart.
             if (files.Count == 0) return null;
             string file = files[rand.Next(0, files.Count)];
-            watched.Add(Path.GetFileName(file));
-            // Matching by file name alone also drops same-named files in other subfolders; for
-            // example season1\01.avi and season2\01.avi are both removed after one is picked.
-            files.RemoveAll(x => watched.Contains(Path.GetFileName(x)));
+            watched.Add(file);
+            // Matched by full path, so same-named files in other subfolders stay on the list.
+            files.RemoveAll(x => watched.Contains(x));
             return file;
         }
 
@@ -98,7 +97,7 @@ namespace SerialsShuffler
             using (StreamWriter w = new StreamWriter(AppDataFolder + SerialName, false))
             {
                 // The file holds the folder path on its first line followed by one watched file
-                // name per line.
+                // path per line.
                 w.WriteLine(folderPath);
                 watched.ForEach(w.WriteLine);
                 w.Close();
@@ -124,7 +123,7 @@ namespace SerialsShuffler
                     // Empty lines, including the trailing newline left by Save, are skipped by
                     // RemoveEmptyEntries.
                     watched.AddRange(r.ReadToEnd().Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-                    files.RemoveAll(x => watched.Contains(Path.GetFileName(x)));
+                    files.RemoveAll(x => watched.Contains(x));
                 }
                 else return false;
             }
@@ -188,15 +187,16 @@ namespace SerialsShuffler
         /// </summary>
         public void RenameSerial(string SerialName, string NewSerialName)
         {
-            // A failed move is swallowed, yet the current name still changes, so the next Save
-            // writes under the new name.
+            // Cleaned as the SerialName setter does, so the file and the current name agree; a
+            // failed move leaves the current name as it was.
+            NewSerialName = NewSerialName.RemoveDiacritics().RemoveInvalidCharactersFromFileName();
             if (File.Exists(AppDataFolder + SerialName))
             {
                 try
                 {
                     File.Move(AppDataFolder + SerialName, AppDataFolder + NewSerialName);
                 }
-                catch { }
+                catch { return; }
             }
             if (this.SerialName == SerialName) this.SerialName = NewSerialName;
         }

@@ -148,8 +148,8 @@ namespace SerialsShuffler
             string @new = @old;
             if (InputDialog.Show("Change serial name", "Enter new name:", ref @new) == DialogResult.OK)
             {
-                // The list is rebuilt even on Cancel; on OK the new name is not cleaned of invalid
-                // characters before the move.
+                // The list is rebuilt even on Cancel; on OK RenameSerial cleans the new name before
+                // the move.
                 serial.RenameSerial(@old, @new);
             }
             RefreshAllSerialsList();

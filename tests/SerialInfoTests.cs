@@ -99,5 +99,48 @@ namespace SerialsShuffler.Tests
             Assert.Equal("notepad", edit.FileName);
             Assert.Equal("\"" + Path.Combine(SavedFolder, "Show") + "\"", edit.Arguments);
         }
+    
+        [Fact]
+        public void SameNamedEpisodesOfOtherSeasonsAreBothOffered()
+        {
+            string[] videos = { Video("s1/01.avi"), Video("s2/01.avi") };
+            SerialInfo serial = SavedSerial("Show");
+            string watched = serial.Shuffle();
+            serial.Save();
+            string[] rest = { watched == videos[0] ? videos[1] : videos[0] };
+
+            SerialInfo loaded = new SerialInfo();
+            loaded.SerialName = "Show";
+            Assert.True(loaded.Load());
+            Assert.Equal(rest, ShuffleAll(loaded));
+            Assert.Equal(rest, ShuffleAll(serial));
+        }
+
+        [Fact]
+        public void FailedRenameLeavesBothSeriesAsTheyWere()
+        {
+            SavedSerial("Other");
+            Video("01.avi");
+            SerialInfo serial = SavedSerial("Show");
+            string[] otherFile = File.ReadAllLines(Path.Combine(SavedFolder, "Other"));
+
+            serial.RenameSerial("Show", "Other");
+            serial.Shuffle();
+            serial.Save();
+
+            Assert.Equal("Show", serial.SerialName);
+            Assert.Equal(otherFile, File.ReadAllLines(Path.Combine(SavedFolder, "Other")));
+            Assert.Equal(2, File.ReadAllLines(Path.Combine(SavedFolder, "Show")).Length);
+        }
+
+        [Fact]
+        public void RenameCleansTheNewName()
+        {
+            SerialInfo serial = SavedSerial("Show");
+            serial.RenameSerial("Show", "Café: Two");
+
+            Assert.Equal(new[] { "Cafe Two" }, serial.GetAllSavedSerials());
+            Assert.Equal("Cafe Two", serial.SerialName);
+        }
     }
 }
