@@ -16,6 +16,15 @@ namespace SerialsShuffler.Tests
             return serial;
         }
 
+        /// <summary>Loads a saved series into a new SerialInfo, as a left click in the list does.</summary>
+        static SerialInfo LoadedSerial(string name)
+        {
+            SerialInfo serial = new SerialInfo();
+            serial.SerialName = name;
+            Assert.True(serial.Load());
+            return serial;
+        }
+
         /// <summary>Shuffles until nothing is left and returns the picks, sorted.</summary>
         static List<string> ShuffleAll(SerialInfo serial)
         {
@@ -60,9 +69,7 @@ namespace SerialsShuffler.Tests
             string watched = serial.Shuffle();
             serial.Save();
 
-            SerialInfo loaded = new SerialInfo();
-            loaded.SerialName = "Show";
-            Assert.True(loaded.Load());
+            SerialInfo loaded = LoadedSerial("Show");
             Assert.DoesNotContain(watched, ShuffleAll(loaded));
 
             Directory.Delete(Videos, true);
@@ -99,7 +106,7 @@ namespace SerialsShuffler.Tests
             Assert.Equal("notepad", edit.FileName);
             Assert.Equal("\"" + Path.Combine(SavedFolder, "Show") + "\"", edit.Arguments);
         }
-    
+
         [Fact]
         public void SameNamedEpisodesOfOtherSeasonsAreBothOffered()
         {
@@ -109,9 +116,7 @@ namespace SerialsShuffler.Tests
             serial.Save();
             string[] rest = { watched == videos[0] ? videos[1] : videos[0] };
 
-            SerialInfo loaded = new SerialInfo();
-            loaded.SerialName = "Show";
-            Assert.True(loaded.Load());
+            SerialInfo loaded = LoadedSerial("Show");
             Assert.Equal(rest, ShuffleAll(loaded));
             Assert.Equal(rest, ShuffleAll(serial));
         }
