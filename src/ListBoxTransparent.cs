@@ -39,7 +39,8 @@ namespace SerialsShuffler
                 {
                     e.Graphics.FillRectangle(Brushes.White, x, y, ClientRectangle.Width, ItemHeight);
                     e.Graphics.DrawRectangle(Pens.Black, x, y, ClientRectangle.Width - 1, ItemHeight);
-                    e.Graphics.DrawString(itemText, new Font(Font.FontFamily, 10f, FontStyle.Bold), Brushes.Black, x, y);
+                    using (Font boldFont = new Font(Font.FontFamily, 10f, FontStyle.Bold))
+                        e.Graphics.DrawString(itemText, boldFont, Brushes.Black, x, y);
                 }
                 else
                 {
@@ -58,6 +59,7 @@ namespace SerialsShuffler
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            base.OnSelectedIndexChanged(e);
             this.Refresh();
         }
     }

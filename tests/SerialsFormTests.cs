@@ -19,5 +19,19 @@ namespace SerialsShuffler.Tests
                 Assert.Equal(new object[] { "Lost" }, list.Items.Cast<object>().ToArray());
             }
         }
+
+        [Fact]
+        public void SelectingASeriesTellsTheListeners()
+        {
+            using (ListBoxTransparent list = new ListBoxTransparent())
+            {
+                list.Items.Add("Lost");
+                int raised = 0;
+                list.SelectedIndexChanged += (sender, e) => raised++;
+
+                list.SelectedIndex = 0;
+                Assert.Equal(1, raised);
+            }
+        }
     }
 }
