@@ -17,8 +17,8 @@ namespace SerialsShuffler
         /// <returns></returns>
         public static DialogResult Show(string title, string promptText, ref string value)
         {
-            // The dialog and its controls are built from scratch on every call and are not
-            // disposed here.
+            // The dialog and its controls are built from scratch on every call and disposed
+            // once the text is read back.
             Form form = new Form();
             Label label = new Label();
             TextBox textBox = new TextBox();
@@ -62,6 +62,7 @@ namespace SerialsShuffler
             // The text is copied back whatever the result, so callers must check for OK before
             // using value.
             value = textBox.Text;
+            form.Dispose();
 
             return dialogResult;
         }
